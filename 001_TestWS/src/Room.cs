@@ -33,5 +33,10 @@ namespace TestWS
         public virtual ICollection<Booking> Bookings { get; set; }
         public virtual Hotel Hotel { get; set; }
 
+        public override string ToString()
+        {
+            return "Hotel " + Hotel_No + ", room " + Room_No + ": " + Types + " " + Price;
+        }
+
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using WSRestHotelDemo;
+using TestWS;
 
 namespace WSRestHotelDemoConsole {
     class Program {
@@ -29,8 +29,8 @@ namespace WSRestHotelDemoConsole {
                     response = client.GetAsync("api/HotelRooms").Result;
                     // A non-success status skips printing and leaves only the blank line.
                     if (response.IsSuccessStatusCode) {
-                        System.Collections.Generic.IEnumerable<HotelRoom> hotelrooms = response.Content.ReadAsAsync<System.Collections.Generic.IEnumerable<HotelRoom>>().Result;
-                        foreach (HotelRoom hotelroom in hotelrooms) {
+                        System.Collections.Generic.IEnumerable<Room> hotelrooms = response.Content.ReadAsAsync<System.Collections.Generic.IEnumerable<Room>>().Result;
+                        foreach (Room hotelroom in hotelrooms) {
                             Console.WriteLine(hotelroom);
                         }
                     }

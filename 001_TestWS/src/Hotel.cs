@@ -1,0 +1,6 @@
+namespace TestWS
+{
+    public class Hotel
+    {
+    }
+}

@@ -1,0 +1,57 @@
+using System.Diagnostics;
+using Xunit;
+
+public class ConsoleTests
+{
+    static ProcessStartInfo Built(string dll, string argument = "")
+    {
+        return new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, dll)}\" \"{argument}\"");
+    }
+
+    static string RunConsole()
+    {
+        var info = Built("WSRestHotelDemoConsole.dll");
+        info.RedirectStandardOutput = true;
+        using var console = Process.Start(info)!;
+        var output = console.StandardOutput.ReadToEnd();
+        console.WaitForExit();
+        return output;
+    }
+
+    [Fact]
+    public async Task ConsoleListsTheRoomsThatTheServiceHolds()
+    {
+        var nl = Environment.NewLine;
+        Assert.Equal("api/HotelRooms" + nl, RunConsole());
+
+        var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
+        using var service = Process.Start(Built("WSRestHotelDemo.dll", file))!;
+        try
+        {
+            using var client = new HttpClient();
+            for (var tries = 0; ; tries++)
+            {
+                try
+                {
+                    await client.GetAsync("http://localhost:50001/api/HotelRooms");
+                    break;
+                }
+                catch (HttpRequestException) when (tries < 200)
+                {
+                    await Task.Delay(100);
+                }
+            }
+            Assert.Equal("api/HotelRooms" + nl + nl, RunConsole());
+
+            File.WriteAllText(file, "[{\"Hotel_No\":1,\"Room_No\":2,\"Types\":\"S\",\"Price\":150},"
+                + "{\"Hotel_No\":3,\"Room_No\":4,\"Types\":\"D\",\"Price\":99.5}]");
+            Assert.Equal("api/HotelRooms" + nl + "Hotel 1, room 2: S 150" + nl + "Hotel 3, room 4: D 99.5" + nl + nl,
+                RunConsole());
+        }
+        finally
+        {
+            service.Kill();
+            File.Delete(file);
+        }
+    }
+}
