@@ -8,12 +8,14 @@ public class ConsoleTests
         return new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, dll)}\" \"{argument}\"");
     }
 
-    static string RunConsole()
+    static string RunConsole(bool failing = false)
     {
         var info = Built("WSRestHotelDemoConsole.dll");
         info.RedirectStandardOutput = true;
+        info.RedirectStandardError = true;
         using var console = Process.Start(info)!;
         var output = console.StandardOutput.ReadToEnd();
+        Assert.Equal(failing, console.StandardError.ReadToEnd().Length > 0);
         console.WaitForExit();
         return output;
     }
@@ -22,7 +24,7 @@ public class ConsoleTests
     public async Task ConsoleListsTheRoomsThatTheServiceHolds()
     {
         var nl = Environment.NewLine;
-        Assert.Equal("api/HotelRooms" + nl, RunConsole());
+        Assert.Equal("api/HotelRooms" + nl, RunConsole(failing: true));
 
         var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
         using var service = Process.Start(Built("WSRestHotelDemo.dll", file))!;

@@ -24,8 +24,7 @@ namespace WSRestHotelDemoConsole {
 
                     Console.WriteLine("api/HotelRooms");
                     // Result blocks until the response arrives; a failed connection surfaces as an
-                    // AggregateException, which the empty catch below swallows, so the program
-                    // ends silently.
+                    // AggregateException, which the catch below reports on standard error.
                     response = client.GetAsync("api/HotelRooms").Result;
                     // A non-success status skips printing and leaves only the blank line.
                     if (response.IsSuccessStatusCode) {
@@ -36,7 +35,8 @@ namespace WSRestHotelDemoConsole {
                     }
                     Console.WriteLine();
 
-                } catch (Exception) {
+                } catch (Exception e) {
+                    Console.Error.WriteLine(e.Message);
                 }
             }
         }
