@@ -1,4 +1,4 @@
-// Stand-in for the hotel REST service that the console (002_WSRestHotelDemoConsole) calls.
+// Stand-in for the hotel REST service that the console (WSRestHotelDemoConsole) calls.
 // It answers GET api/HotelRooms on http://localhost:50001 with the rooms in the JSON file named by
 // its first argument, read on each request; a missing file gives an error status.
 using System.Text.Json;
